@@ -21,11 +21,14 @@ public class ExporterTests
     }
 
     [Fact]
-    public void NoArgumentsPrintsSyntaxAndExitsOne()
+    public void MissingArgumentsPrintSyntaxAndExitOne()
     {
-        var (exitCode, output) = Run();
-        Assert.Equal(1, exitCode);
-        Assert.Contains("Syntax:       AccessExporter_v1 db_path db_table_name export_path", output);
+        foreach (string[] args in new[] { new string[0], new[] { "db.accdb", "Customers" } })
+        {
+            var (exitCode, output) = Run(args);
+            Assert.Equal(1, exitCode);
+            Assert.Contains("Syntax:       AccessExporter_v1 db_path db_table_name export_path", output);
+        }
     }
 
     [Fact]

@@ -14,9 +14,9 @@ namespace AccessExporter_v1
         {
             string[] CommandLineArgs = Environment.GetCommandLineArgs();
 
-            // GetCommandLineArgs puts the executable path at index 0, so a length of 1 means no
-            // user arguments; only indexes 1 to 3 are read later.
-            if (CommandLineArgs.Length <= 1)
+            // GetCommandLineArgs puts the executable path at index 0, so a length under 4 means
+            // fewer than the three user arguments that indexes 1 to 3 read later.
+            if (CommandLineArgs.Length < 4)
             {
                 // [db-path-with-user-permissions] [target-table-name] [export-path-\\filedir\file.txt]
                 Console.WriteLine("");
